@@ -1,0 +1,217 @@
+using System;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System.Windows.Forms;
+
+namespace FindMyResultPercentage
+{
+    [DesignerGenerated()]
+    public partial class Form1 : Form
+    {
+        private bool drag;
+
+        private int mousex;
+
+        private int mousey;
+        private ToolStripButton __btnRechercher;
+
+        private ToolStripButton _btnRechercher
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get
+            {
+                return __btnRechercher;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                __btnRechercher = value;
+            }
+        }
+        private Button _btnRechercherAccesBtn;
+
+        private Button btnRechercherAccesBtn
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            get
+            {
+                return _btnRechercherAccesBtn;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _btnRechercherAccesBtn = value;
+            }
+        }
+        public Form1()
+        {
+            MouseDown += new MouseEventHandler(Form1_MouseDown);
+            MouseMove += new MouseEventHandler(Form1_MouseMove);
+            MouseUp += new MouseEventHandler(Form1_MouseUp);
+            Load += new System.EventHandler(Form1_Load);
+            _btnRechercher = new ToolStripButton("Rechercher");
+            btnRechercherAccesBtn = new Button();
+            InitializeComponent();
+        }
+
+        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        {
+            drag = true;
+            mousex = Cursor.Position.X - Left;
+            mousey = Cursor.Position.Y - Top;
+        }
+
+        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (drag)
+            {
+                Top = Cursor.Position.Y - mousey;
+                Left = Cursor.Position.X - mousex;
+            }
+        }
+
+        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        {
+            drag = false;
+        }
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            Timer1.Start();
+
+            if (System.IO.Directory.Exists(@"C:\ProgramData\FindMyResultPercentage"))
+            {
+                try // Auto Clean After Complete Update
+                {
+                    string dirPath = @"C:\ProgramData\FindMyResultPercentage";
+                    System.IO.Directory.Delete(dirPath, true);
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+        }
+
+        private void TextBox1_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void TextBox2_TextChanged(object sender, EventArgs e)
+        {
+            if (Operators.CompareString(TextBox2.Text, "", false) == 0)
+            {
+                Label5.Visible = false;
+                Label6.Visible = false;
+            }
+            else
+            {
+                double marks;
+                double total;
+                try
+                {
+                    marks = Conversions.ToDouble(TextBox2.Text);
+                    total = Conversions.ToDouble(TextBox1.Text);
+                }
+                catch (InvalidCastException)
+                {
+                    Label5.Visible = false;
+                    Label6.Visible = false;
+                    return;
+                }
+
+                string v2F = Conversions.ToString(marks / total * 100);
+
+                Label5.Text = v2F + "%";
+
+                Label5.Visible = true;
+                Label6.Visible = true;
+            }
+        }
+
+        private void Timer1_Tick(object sender, EventArgs e)
+        {
+            TextBox1.Focus();
+            Timer1.Stop();
+        }
+
+        private void TextBox1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                e.SuppressKeyPress = true;
+                TextBox2.Focus();
+                TextBox2.SelectAll();
+            }
+        }
+
+        private void TextBox2_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                e.SuppressKeyPress = true;
+                TextBox1.Focus();
+                TextBox1.SelectAll();
+            }
+        }
+        public void CheckForUpdates()
+        {
+            try
+            {
+                try
+                {
+                    Cursor = Cursors.WaitCursor;
+                }
+                finally
+                {
+                    Cursor = Cursors.Default;
+                }
+                {
+                    var withBlock = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://raw.githubusercontent.com/valmera/Find-My-Result-Percentage/master/version.txt");
+                    var withBlock1 = (System.Net.HttpWebResponse)withBlock.GetResponse();
+                    var reader = new System.IO.StreamReader(withBlock1.GetResponseStream());
+                    string a = reader.ReadToEnd();
+                    string currVersion = Application.ProductVersion;
+                    if (a.Contains(currVersion))
+                    {
+                        Interaction.MsgBox("You are on the Latest Version!", MsgBoxStyle.Information, "Update");
+                    }
+                    else
+                    {
+                        Interaction.MsgBox("New update available!", MsgBoxStyle.Information, "Update");
+                        MsgBoxResult result = Interaction.MsgBox(" Do you want to Update Latest version", MsgBoxStyle.YesNo, "Confirmation");
+                        if (result == MsgBoxResult.Yes)
+                        {
+                            if (!System.IO.Directory.Exists(@"C:\ProgramData\FindMyResultPercentage\Update"))
+                                System.IO.Directory.CreateDirectory(@"C:\ProgramData\FindMyResultPercentage\Update");
+                            My.MyProject.Computer.Network.DownloadFile("https://raw.githubusercontent.com/valmera/Find-My-Result-Percentage/master/updater.exe", @"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
+                            Button2.Text = "updating...";
+                            Button2.Enabled = false;
+                            System.Windows.Forms.Clipboard.SetText(Application.StartupPath);
+                            if (System.IO.File.Exists(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe"))
+                                System.Diagnostics.Process.Start(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
+                        }
+                        else
+                        {
+                            TextBox1.Focus();
+                        }
+                    }
+                }
+            }
+            catch (Exception ex) // Internet problem
+            {
+                Interaction.MsgBox("Internet not connected!", MsgBoxStyle.Exclamation, "Update");
+            }
+        }
+
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            CheckForUpdates();
+        }
+    }
+}
