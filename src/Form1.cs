@@ -172,7 +172,8 @@ namespace FindMyResultPercentage
                     Cursor = Cursors.Default;
                 }
                 {
-                    var withBlock = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://raw.githubusercontent.com/valmera/Find-My-Result-Percentage/master/version.txt");
+                    string updateLocation = System.Configuration.ConfigurationManager.AppSettings["UpdateLocation"];
+                    var withBlock = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(updateLocation + "version.txt");
                     var withBlock1 = (System.Net.HttpWebResponse)withBlock.GetResponse();
                     var reader = new System.IO.StreamReader(withBlock1.GetResponseStream());
                     string a = reader.ReadToEnd();
@@ -189,7 +190,7 @@ namespace FindMyResultPercentage
                         {
                             if (!System.IO.Directory.Exists(@"C:\ProgramData\FindMyResultPercentage\Update"))
                                 System.IO.Directory.CreateDirectory(@"C:\ProgramData\FindMyResultPercentage\Update");
-                            My.MyProject.Computer.Network.DownloadFile("https://raw.githubusercontent.com/valmera/Find-My-Result-Percentage/master/updater.exe", @"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
+                            My.MyProject.Computer.Network.DownloadFile(updateLocation + "updater.exe", @"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
                             Button2.Text = "updating...";
                             Button2.Enabled = false;
                             System.Windows.Forms.Clipboard.SetText(Application.StartupPath);
