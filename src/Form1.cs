@@ -100,6 +100,7 @@ namespace FindMyResultPercentage
 
         private void TextBox1_TextChanged(object sender, EventArgs e)
         {
+            TextBox2_TextChanged(sender, e);
         }
 
         private void TextBox2_TextChanged(object sender, EventArgs e)
@@ -129,8 +130,8 @@ namespace FindMyResultPercentage
 
                 Label5.Text = v2F + "%";
 
-                Label5.Visible = true;
-                Label6.Visible = true;
+                Label5.Visible = total != 0;
+                Label6.Visible = total != 0;
             }
         }
 
@@ -166,47 +167,57 @@ namespace FindMyResultPercentage
                 try
                 {
                     Cursor = Cursors.WaitCursor;
+                    {
+                        string updateLocation = System.Configuration.ConfigurationManager.AppSettings["UpdateLocation"];
+                        var withBlock = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(updateLocation + "version.txt");
+                        string a;
+                        using (var withBlock1 = (System.Net.HttpWebResponse)withBlock.GetResponse())
+                        using (var reader = new System.IO.StreamReader(withBlock1.GetResponseStream()))
+                            a = reader.ReadToEnd();
+                        string currVersion = Application.ProductVersion;
+                        if (Operators.CompareString(a.Trim(), currVersion, false) == 0)
+                        {
+                            Interaction.MsgBox("You are on the Latest Version!", MsgBoxStyle.Information, "Update");
+                        }
+                        else
+                        {
+                            Interaction.MsgBox("New update available!", MsgBoxStyle.Information, "Update");
+                            MsgBoxResult result = Interaction.MsgBox(" Do you want to Update Latest version", MsgBoxStyle.YesNo, "Confirmation");
+                            if (result == MsgBoxResult.Yes)
+                            {
+                                string updaterHash = new System.Net.WebClient().DownloadString(updateLocation + "updater.exe.sha256").Split(' ')[0].Trim();
+                                if (!System.IO.Directory.Exists(@"C:\ProgramData\FindMyResultPercentage\Update"))
+                                    System.IO.Directory.CreateDirectory(@"C:\ProgramData\FindMyResultPercentage\Update");
+                                My.MyProject.Computer.Network.DownloadFile(updateLocation + "updater.exe", @"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
+                                Button2.Text = "updating...";
+                                Button2.Enabled = false;
+                                System.Windows.Forms.Clipboard.SetText(Application.StartupPath);
+                                if (System.IO.File.Exists(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe"))
+                                    using (var updater = System.IO.File.Open(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read)) // Nobody may change it until it has started
+                                        if (string.Equals(BitConverter.ToString(System.Security.Cryptography.SHA256.Create().ComputeHash(updater)).Replace("-", ""), updaterHash, StringComparison.OrdinalIgnoreCase))
+                                            System.Diagnostics.Process.Start(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
+                                        else
+                                            Interaction.MsgBox("The downloaded updater is damaged!", MsgBoxStyle.Exclamation, "Update");
+                            }
+                            else
+                            {
+                                TextBox1.Focus();
+                            }
+                        }
+                    }
                 }
                 finally
                 {
                     Cursor = Cursors.Default;
                 }
-                {
-                    string updateLocation = System.Configuration.ConfigurationManager.AppSettings["UpdateLocation"];
-                    var withBlock = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(updateLocation + "version.txt");
-                    var withBlock1 = (System.Net.HttpWebResponse)withBlock.GetResponse();
-                    var reader = new System.IO.StreamReader(withBlock1.GetResponseStream());
-                    string a = reader.ReadToEnd();
-                    string currVersion = Application.ProductVersion;
-                    if (a.Contains(currVersion))
-                    {
-                        Interaction.MsgBox("You are on the Latest Version!", MsgBoxStyle.Information, "Update");
-                    }
-                    else
-                    {
-                        Interaction.MsgBox("New update available!", MsgBoxStyle.Information, "Update");
-                        MsgBoxResult result = Interaction.MsgBox(" Do you want to Update Latest version", MsgBoxStyle.YesNo, "Confirmation");
-                        if (result == MsgBoxResult.Yes)
-                        {
-                            if (!System.IO.Directory.Exists(@"C:\ProgramData\FindMyResultPercentage\Update"))
-                                System.IO.Directory.CreateDirectory(@"C:\ProgramData\FindMyResultPercentage\Update");
-                            My.MyProject.Computer.Network.DownloadFile(updateLocation + "updater.exe", @"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
-                            Button2.Text = "updating...";
-                            Button2.Enabled = false;
-                            System.Windows.Forms.Clipboard.SetText(Application.StartupPath);
-                            if (System.IO.File.Exists(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe"))
-                                System.Diagnostics.Process.Start(@"C:\ProgramData\FindMyResultPercentage\Update\updater.exe");
-                        }
-                        else
-                        {
-                            TextBox1.Focus();
-                        }
-                    }
-                }
             }
-            catch (Exception ex) // Internet problem
+            catch (System.Net.WebException ex) // Internet problem
             {
                 Interaction.MsgBox("Internet not connected!", MsgBoxStyle.Exclamation, "Update");
+            }
+            catch (Exception ex)
+            {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Exclamation, "Update");
             }
         }
 

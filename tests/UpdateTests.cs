@@ -24,9 +24,10 @@ namespace FindMyResultPercentage.Tests
                 Directory.Delete(Folder, true);
         }
 
-        // The tests' update server, at the UpdateLocation of App.config: serves version.txt and updater.exe.
-        private static HttpListener Serve(string version)
+        // The tests' update server, at the UpdateLocation of App.config: serves version.txt, updater.exe and updater.exe.sha256, the hash of "updater".
+        private static HttpListener Serve(string version, string updater = "updater")
         {
+            string hash = BitConverter.ToString(System.Security.Cryptography.SHA256.Create().ComputeHash(Encoding.ASCII.GetBytes("updater"))).Replace("-", "").ToLowerInvariant() + "  updater.exe\n";
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:18431/");
             listener.Start();
@@ -44,8 +45,8 @@ namespace FindMyResultPercentage.Tests
                         return;
                     }
                     string path = context.Request.Url.AbsolutePath;
-                    byte[] body = Encoding.ASCII.GetBytes(path == "/version.txt" ? version : "updater");
-                    context.Response.StatusCode = path == "/version.txt" || path == "/updater.exe" ? 200 : 404;
+                    byte[] body = Encoding.ASCII.GetBytes(path == "/version.txt" ? version : path == "/updater.exe.sha256" ? hash : updater);
+                    context.Response.StatusCode = path == "/version.txt" || path == "/updater.exe" || path == "/updater.exe.sha256" ? 200 : 404;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }
@@ -100,7 +101,15 @@ namespace FindMyResultPercentage.Tests
                     Assert.Equal("updating...", button.Text);
                     Assert.False(button.Enabled);
                     Assert.Equal(Application.StartupPath, Clipboard.GetText());
+                    Assert.DoesNotContain("The downloaded updater is damaged!", texts);
                 });
+        }
+
+        [Fact]
+        public void UpdaterThatFailsItsHashIsNotStarted()
+        {
+            using (Serve("1.0", "damaged"))
+                Run(form => Assert.Equal(new[] { "New update available!", " Do you want to Update Latest version", "The downloaded updater is damaged!" }, CheckForUpdates(form, DialogResult.OK, DialogResult.Yes)));
         }
 
         [Fact]
