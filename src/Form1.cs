@@ -92,7 +92,7 @@ namespace FindMyResultPercentage
                     string dirPath = @"C:\ProgramData\FindMyResultPercentage";
                     System.IO.Directory.Delete(dirPath, true);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                 }
             }
@@ -211,7 +211,7 @@ namespace FindMyResultPercentage
                     Cursor = Cursors.Default;
                 }
             }
-            catch (System.Net.WebException ex) // Internet problem
+            catch (System.Net.WebException) // Internet problem
             {
                 Interaction.MsgBox("Internet not connected!", MsgBoxStyle.Exclamation, "Update");
             }
