@@ -126,9 +126,7 @@ namespace FindMyResultPercentage
                     return;
                 }
 
-                string v2F = Conversions.ToString(marks / total * 100);
-
-                Label5.Text = v2F + "%";
+                Label5.Text = Conversions.ToString(marks / total * 100) + "%";
 
                 Label5.Visible = total != 0;
                 Label6.Visible = total != 0;
