@@ -167,13 +167,13 @@ namespace FindMyResultPercentage
                     Cursor = Cursors.WaitCursor;
                     {
                         string updateLocation = System.Configuration.ConfigurationManager.AppSettings["UpdateLocation"];
-                        var withBlock = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(updateLocation + "version.txt");
-                        string a;
-                        using (var withBlock1 = (System.Net.HttpWebResponse)withBlock.GetResponse())
-                        using (var reader = new System.IO.StreamReader(withBlock1.GetResponseStream()))
-                            a = reader.ReadToEnd();
+                        var request = System.Net.WebRequest.Create(updateLocation + "version.txt");
+                        string latestVersion;
+                        using (var response = request.GetResponse())
+                        using (var reader = new System.IO.StreamReader(response.GetResponseStream()))
+                            latestVersion = reader.ReadToEnd();
                         string currVersion = Application.ProductVersion;
-                        if (Operators.CompareString(a.Trim(), currVersion, false) == 0)
+                        if (Operators.CompareString(latestVersion.Trim(), currVersion, false) == 0)
                         {
                             Interaction.MsgBox("You are on the Latest Version!", MsgBoxStyle.Information, "Update");
                         }
