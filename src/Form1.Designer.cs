@@ -63,7 +63,7 @@ namespace FindMyResultPercentage
             this.Button1.Cursor = Cursors.Hand;
             this.Button1.FlatAppearance.MouseOverBackColor = Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.Button1.FlatStyle = FlatStyle.Flat;
-            this.Button1.Font = new Font("Microsoft Sans Serif", (float)(12), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.Button1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.Button1.ForeColor = SystemColors.ButtonHighlight;
             this.Button1.Location = new Point(594, 12);
             this.Button1.Name = "Button1";
@@ -88,7 +88,7 @@ namespace FindMyResultPercentage
             // 
             this.Label2.AutoSize = true;
             this.Label2.BackColor = Color.Purple;
-            this.Label2.Font = new Font("Microsoft Sans Serif", (float)(15.75), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.Label2.Font = new Font("Microsoft Sans Serif", 15.75f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.Label2.ForeColor = Color.White;
             this.Label2.Location = new Point(-61, 75);
             this.Label2.Name = "Label2";
@@ -98,7 +98,7 @@ namespace FindMyResultPercentage
             // 
             // TextBox1
             // 
-            this.TextBox1.Font = new Font("Microsoft Sans Serif", (float)(12), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.TextBox1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.TextBox1.Location = new Point(51, 235);
             this.TextBox1.Name = "TextBox1";
             this.TextBox1.Size = new Size(119, 26);
@@ -107,7 +107,7 @@ namespace FindMyResultPercentage
             // Label3
             // 
             this.Label3.AutoSize = true;
-            this.Label3.Font = new Font("Microsoft Sans Serif", (float)(11.25), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.Label3.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.Label3.ForeColor = Color.White;
             this.Label3.Location = new Point(219, 210);
             this.Label3.Name = "Label3";
@@ -118,7 +118,7 @@ namespace FindMyResultPercentage
             // Label4
             // 
             this.Label4.AutoSize = true;
-            this.Label4.Font = new Font("Microsoft Sans Serif", (float)(11.25), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.Label4.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.Label4.ForeColor = Color.White;
             this.Label4.Location = new Point(48, 210);
             this.Label4.Name = "Label4";
@@ -128,7 +128,7 @@ namespace FindMyResultPercentage
             // 
             // TextBox2
             // 
-            this.TextBox2.Font = new Font("Microsoft Sans Serif", (float)(12), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.TextBox2.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.TextBox2.Location = new Point(222, 235);
             this.TextBox2.Name = "TextBox2";
             this.TextBox2.Size = new Size(119, 26);
@@ -153,7 +153,7 @@ namespace FindMyResultPercentage
             this.Label6.AutoSize = true;
             this.Label6.BackColor = Color.Black;
             this.Label6.BorderStyle = BorderStyle.FixedSingle;
-            this.Label6.Font = new Font("Microsoft Sans Serif", (float)(12), FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.Label6.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.Label6.ForeColor = Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
             this.Label6.Location = new Point(418, 181);
             this.Label6.Name = "Label6";
